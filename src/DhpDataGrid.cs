@@ -1,7 +1,6 @@
 using System.Windows;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Controls;
 using System.Data;
 
 namespace DhpControls

@@ -8,7 +8,6 @@ using System.Collections;
 using Infragistics.Windows;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.DataPresenter;
-using Infragistics.Windows.DataPresenter.Events;
 
 namespace DhpControls
 {
