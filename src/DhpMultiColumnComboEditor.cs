@@ -136,8 +136,6 @@ namespace DhpControls
         {
             base.OnApplyTemplate();
 
-            TemplateContent template = this.EditTemplate.Template;
-
             // If XamMultiColumnComboEditor exist setup the values
             if (IsInEditMode == true)
             {
@@ -152,12 +150,6 @@ namespace DhpControls
                     multiColumnComboEditor.DropDownClosed += new EventHandler(XamMultiColumnComboEditor_DropDownClosed);
                 }
             }
-            else
-            {
-                // In display mode only the text block part exists; the result is not used any
-                // further.
-                TextBlock multiColumnComboTextBlock = this.GetTemplateChild("PART_MultiColumnComboTextBlock") as TextBlock;
-            }
         }
 
         #endregion //OnApplyTemplate
@@ -165,7 +157,7 @@ namespace DhpControls
             #region XamMultiColumnComboEditor_Loaded
         private void XamMultiColumnComboEditor_Loaded(object sender, RoutedEventArgs e)
         {
-            ((ComboEditorBase<ComboRow, ComboCellsPanel>)(sender as XamMultiColumnComboEditor)).IsDropDownOpen = true;
+            (sender as XamMultiColumnComboEditor).IsDropDownOpen = true;
 
             // Relies on the combo template holding a SpecializedTextBox; if none is found, the
             // next line throws a NullReferenceException.

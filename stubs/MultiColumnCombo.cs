@@ -4,25 +4,25 @@ using System.Collections;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Infragistics.Controls.Editors.Primitives;
 
 namespace Infragistics.Controls.Editors
 {
-   public class ComboRow
-   {
-   }
-
    /// <summary>
-   /// Basis der Combo Editoren: Liste aus ItemsSource, gewählter Eintrag in SelectedItem.
+   /// Combo Editor mit mehreren Spalten: Liste aus ItemsSource, gewählter Eintrag in SelectedItem.
    /// </summary>
-   public class ComboEditorBase<T, TPanel> : Control
+   public class XamMultiColumnComboEditor : Control
    {
-      public static readonly DependencyProperty ItemsSourceProperty = ItemsControl.ItemsSourceProperty.AddOwner(typeof(ComboEditorBase<T, TPanel>));
-      public static readonly DependencyProperty DisplayMemberPathProperty = ItemsControl.DisplayMemberPathProperty.AddOwner(typeof(ComboEditorBase<T, TPanel>));
-      public static readonly DependencyProperty SelectedItemProperty = Selector.SelectedItemProperty.AddOwner(typeof(ComboEditorBase<T, TPanel>),
+      public static readonly DependencyProperty ItemsSourceProperty = ItemsControl.ItemsSourceProperty.AddOwner(typeof(XamMultiColumnComboEditor));
+      public static readonly DependencyProperty DisplayMemberPathProperty = ItemsControl.DisplayMemberPathProperty.AddOwner(typeof(XamMultiColumnComboEditor));
+      public static readonly DependencyProperty SelectedItemProperty = Selector.SelectedItemProperty.AddOwner(typeof(XamMultiColumnComboEditor),
          new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
-      public static readonly DependencyProperty IsDropDownOpenProperty = ComboBox.IsDropDownOpenProperty.AddOwner(typeof(ComboEditorBase<T, TPanel>),
+      public static readonly DependencyProperty IsDropDownOpenProperty = ComboBox.IsDropDownOpenProperty.AddOwner(typeof(XamMultiColumnComboEditor),
          new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsDropDownOpenChanged));
+
+      static XamMultiColumnComboEditor()
+      {
+         DefaultStyleKeyProperty.OverrideMetadata(typeof(XamMultiColumnComboEditor), new FrameworkPropertyMetadata(typeof(XamMultiColumnComboEditor)));
+      }
 
       public event EventHandler DropDownClosed;
 
@@ -52,27 +52,15 @@ namespace Infragistics.Controls.Editors
 
       private static void OnIsDropDownOpenChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
       {
-         EventHandler handler = ((ComboEditorBase<T, TPanel>)d).DropDownClosed;
+         EventHandler handler = ((XamMultiColumnComboEditor)d).DropDownClosed;
          if (!(bool)e.NewValue && handler != null)
             handler(d, EventArgs.Empty);
-      }
-   }
-
-   public class XamMultiColumnComboEditor : ComboEditorBase<ComboRow, ComboCellsPanel>
-   {
-      static XamMultiColumnComboEditor()
-      {
-         DefaultStyleKeyProperty.OverrideMetadata(typeof(XamMultiColumnComboEditor), new FrameworkPropertyMetadata(typeof(XamMultiColumnComboEditor)));
       }
    }
 }
 
 namespace Infragistics.Controls.Editors.Primitives
 {
-   public class ComboCellsPanel : Panel
-   {
-   }
-
    /// <summary>
    /// Textfeld im Combo Editor, in das der Benutzer tippt.
    /// </summary>
