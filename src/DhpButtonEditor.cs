@@ -35,11 +35,11 @@ namespace DhpControls
       {
          base.OnApplyTemplate();
 
-         Button tmp = GetTemplateChild("PART_DhpButton") as Button;
-         if (tmp != null)
+         Button dhpButton = GetTemplateChild("PART_DhpButton") as Button;
+         if (dhpButton != null)
          {
              // The handler is attached each time a template is applied.
-             tmp.Click += DhpButton_Click;
+             dhpButton.Click += DhpButton_Click;
          }
       }
 

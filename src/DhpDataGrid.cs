@@ -45,23 +45,23 @@ namespace DhpControls
             F = new Field("ComboBox");
             F.Width = new FieldLength(100, FieldLengthUnitType.Pixel);
             F.Settings.EditorType = typeof(DhpComboEditor);
-            Style CharacMesID_style = new Style(typeof(DhpComboEditor));
+            Style ComboBox_style = new Style(typeof(DhpComboEditor));
             // The style sets the ItemsSource on every editor created for this field; sealing it
             // makes it read-only before assignment.
-            CharacMesID_style.Setters.Add(new Setter(XamComboEditor.ItemsSourceProperty, TestSource));
-            CharacMesID_style.Seal();
-            F.Settings.EditorStyle = CharacMesID_style;
+            ComboBox_style.Setters.Add(new Setter(XamComboEditor.ItemsSourceProperty, TestSource));
+            ComboBox_style.Seal();
+            F.Settings.EditorStyle = ComboBox_style;
             LO.Fields.Add(F);
 
             F = new Field("MultiColumnComboBox");
             F.Width = new FieldLength(100, FieldLengthUnitType.Pixel);
             F.Settings.EditorType = typeof(DhpMultiColumnComboEditor);
-            Style IRULocal_style = new Style(typeof(DhpMultiColumnComboEditor));
+            Style MultiColumnComboBox_style = new Style(typeof(DhpMultiColumnComboEditor));
             // Uses this editor's own ItemsSource property, since it derives from XamTextEditor and
             // has no combo ItemsSource.
-            IRULocal_style.Setters.Add(new Setter(DhpMultiColumnComboEditor.ItemsSourceProperty, TestSource));
-            IRULocal_style.Seal();
-            F.Settings.EditorStyle = IRULocal_style;
+            MultiColumnComboBox_style.Setters.Add(new Setter(DhpMultiColumnComboEditor.ItemsSourceProperty, TestSource));
+            MultiColumnComboBox_style.Seal();
+            F.Settings.EditorStyle = MultiColumnComboBox_style;
             LO.Fields.Add(F);
 
             F = new Field("Button");
